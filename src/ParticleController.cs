@@ -34,8 +34,8 @@ public class ParticleController : MonoBehaviour
         {
             if (effectContainer.GetComponent<ParticleSystem>().shape.shapeType == ParticleSystemShapeType.Cone)
             {
-                float particleAngle = effectContainer.GetComponent<ParticleSystem>().shape.arc;
-                particleAngle = 360f;
+                var particleShape = effectContainer.GetComponent<ParticleSystem>().shape;
+                particleShape.arc = 360f;
             }
         }
 

@@ -132,7 +132,9 @@ public class Shop : MonoBehaviour, IStoreListener
     {
         if ((this.controller != null) && (this.controller.products != null) && !string.IsNullOrEmpty(productID))
         {
-            return this.controller.products.WithID(productID);
+            Product product = this.controller.products.WithID(productID);
+            if (product != null)
+                return product;
         }
         Debug.Log("" + "Get product returns null");
         return null;
