@@ -56,7 +56,7 @@ public class Shop : MonoBehaviour, IStoreListener
         prices.Clear();
         for (int i = 0; i < controller.products.all.Length; i++)
         {
-            prices.Add("" + controller.products.all[i].metadata.isoCurrencyCode + " " + controller.products.all[i].metadata.localizedPrice);
+            prices.Add(controller.products.all[i].metadata.isoCurrencyCode + " " + controller.products.all[i].metadata.localizedPrice);
         }
     }
     /// <summary>
@@ -64,7 +64,7 @@ public class Shop : MonoBehaviour, IStoreListener
     /// </summary>
     public void OnInitializeFailed(InitializationFailureReason error)
     {
-        Debug.LogError($"Purchasing failed to initialize. Reason: {error.ToString()}");
+        Debug.LogError($"Purchasing failed to initialize. Reason: {error}");
     }
     /// <summary>
     /// 购买完成
@@ -123,7 +123,7 @@ public class Shop : MonoBehaviour, IStoreListener
     /// </summary>
     public void OnPurchaseFailed(Product i, PurchaseFailureReason p)
     {
-        Debug.Log("" + "Failed");
+        Debug.Log("Failed");
     }
     /// <summary>
     /// 获得Product
@@ -136,7 +136,7 @@ public class Shop : MonoBehaviour, IStoreListener
             if (product != null)
                 return product;
         }
-        Debug.Log("" + "Get product returns null");
+        Debug.Log("Get product returns null");
         return null;
     }
     void OnRollPackBuy()
