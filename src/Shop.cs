@@ -92,7 +92,7 @@ public class Shop : MonoBehaviour, IStoreListener
                 DiscountGiftControllor.GetGiftPayCallBack();
                 break;
             case "rolePack01":
-                OnRollPackBuy();
+                OnRolePackBuy();
                 break;
             case "newPlayerPack01":
                 NewPlayerGiftControllor.GetGiftPayCallBack();
@@ -121,7 +121,7 @@ public class Shop : MonoBehaviour, IStoreListener
     /// <summary>
     /// 购买失败
     /// </summary>
-    public void OnPurchaseFailed(Product i, PurchaseFailureReason p)
+    public void OnPurchaseFailed(Product product, PurchaseFailureReason failureReason)
     {
         Debug.Log("Failed");
     }
@@ -139,7 +139,7 @@ public class Shop : MonoBehaviour, IStoreListener
         Debug.Log("Get product returns null");
         return null;
     }
-    void OnRollPackBuy()
+    void OnRolePackBuy()
     {
         //解锁全部角色
         PlayerData.Instance.SetAoteBrotherState(true);

@@ -27,7 +27,7 @@ public interface IStoreListener
     void OnInitialized(IStoreController controller, IExtensionProvider extensions);
     void OnInitializeFailed(InitializationFailureReason error);
     PurchaseProcessingResult ProcessPurchase(PurchaseEventArgs e);
-    void OnPurchaseFailed(Product i, PurchaseFailureReason p);
+    void OnPurchaseFailed(Product product, PurchaseFailureReason failureReason);
 }
 
 public sealed record ProductDefinition(string id);
