@@ -27,7 +27,7 @@ public interface IStoreListener
     void OnInitialized(IStoreController controller, IExtensionProvider extensions);
     void OnInitializeFailed(InitializationFailureReason error);
     PurchaseProcessingResult ProcessPurchase(PurchaseEventArgs e);
-    void OnPurchaseFailed(Product product, PurchaseFailureReason failureReason);
+    void OnPurchaseFailed(Product i, PurchaseFailureReason p);
 }
 
 public sealed record ProductDefinition(string id);
